@@ -1,0 +1,28 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityScript.Lang;
+using UnityEngine;
+
+[System.Serializable]
+public class Help : MonoBehaviour
+{
+    public virtual void Start()
+    {
+		
+    }
+	
+    public virtual void Update()
+    {
+        Vector3 mousePos = Input.mousePosition;
+		
+        // Each axis is set through a copy because transform.position returns a value, not a
+        // reference.
+        Vector3 positionX = transform.position;
+        positionX.x = mousePos.x;
+        transform.position = positionX;
+        float num = mousePos.y + 50;
+        Vector3 position = transform.position;
+        position.y = num;
+        transform.position = position;
+    }
+}

@@ -1,0 +1,47 @@
+using UnityEngine;
+using UnityScript.Lang;
+using System.Collections;
+
+[System.Serializable]
+public class TriggerEndOR : MonoBehaviour
+{
+    public GameObject player;
+    public GameObject camera2;
+    public GameObject staticCam;
+    public GameObject sound;
+    private object audioSources;
+
+    public virtual void Start()
+    {
+        // Captured once at Start. Inactive objects are skipped, so sound's sources keep playing
+        // when activated below.
+        audioSources = FindObjectsOfType(typeof(AudioSource)) as AudioSource[];
+    }
+
+    public virtual void Update()
+    {
+    }
+
+    public virtual IEnumerator OnTriggerEnter(Collider col)
+    {
+        if (col.gameObject.name == "Player")
+        {
+            sound.SetActive(true);
+            var enumerator = UnityRuntimeServices.GetEnumerator(audioSources);
+            while (enumerator.MoveNext())
+            {
+                var audioS = (AudioSource)enumerator.Current;
+                audioS.Stop();
+                UnityRuntimeServices.Update(enumerator, audioS);
+            }
+
+            player.SetActive(false);
+            camera2.SetActive(true);
+            // The outro camera runs 20 seconds before level 0 loads.
+            yield return new WaitForSeconds(20);
+            Destroy(GameObject.Find("UIRoot"));
+            Destroy(GameObject.Find("Scripts"));
+            Application.LoadLevel(0);
+        }
+    }
+}
