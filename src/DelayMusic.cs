@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using UnityEngine;
 using Boo.Lang;
 using UnityScript.Lang;
@@ -9,9 +10,9 @@ public class DelayMusic : MonoBehaviour
     /// <summary>
     /// Needs an AudioSource on this object; Start runs once per enable.
     /// </summary>
-    public virtual void Start()
+    public virtual IEnumerator Start()
     {
-        new WaitForSeconds(20);
+        yield return new WaitForSeconds(20);
         audio.Play();
     }
 

@@ -36,3 +36,9 @@ public class h : MonoBehaviour
         }
     }
 }
+
+public enum Fade
+{
+    In,
+    Out
+}

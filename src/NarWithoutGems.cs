@@ -36,7 +36,7 @@ public class NarWithoutGems : MonoBehaviour {
 		if(col.gameObject.name=="Player"){
 
 			if(got == true){
-				narrative.GetComponent<NarrativeManager>().PlaySubtitles(trackhas);
+				narrative.GetComponent<NarrativeManager>().SendMessage("PlaySubtitles",trackhas);
 				narrative.GetComponent<NarrativeManager>().moreSub = moreSub;
 				narrative.GetComponent<NarrativeManager>().subNum = subNum;
 				collider.enabled = false;
@@ -45,7 +45,7 @@ public class NarWithoutGems : MonoBehaviour {
 			// The collider stays on here, so this narration plays again on each entry until Got is
 			// called.
 			if(got == false){
-				narrative.GetComponent<NarrativeManager>().PlaySubtitles(tracknot);
+				narrative.GetComponent<NarrativeManager>().SendMessage("PlaySubtitles",tracknot);
 				narrative.GetComponent<NarrativeManager>().moreSub = moreSub;
 				narrative.GetComponent<NarrativeManager>().subNum = subNum;
 			}
@@ -58,7 +58,7 @@ public class NarWithoutGems : MonoBehaviour {
 	/// </summary>
 	public virtual void Trigger (){
 		if(got == true){
-			narrative.GetComponent<NarrativeManager>().PlaySubtitles(trackhas);
+			narrative.GetComponent<NarrativeManager>().SendMessage("PlaySubtitles",trackhas);
 			narrative.GetComponent<NarrativeManager>().moreSub = moreSub;
 			narrative.GetComponent<NarrativeManager>().subNum = subNum;
 			collider.enabled = false;

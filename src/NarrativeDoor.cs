@@ -39,7 +39,7 @@ public class NarrativeDoor : MonoBehaviour
 			}
 			else if(narrative.GetComponent<NarrativeManager>().audio.isPlaying == false)
 			{
-			narrative.GetComponent<NarrativeManager>().SendMessage("PlayTrack",track);
+			narrative.GetComponent<NarrativeManager>().SendMessage("PlaySubtitles",track);
 			
 			// The collider is disabled only after the track has started, making this a one-shot
 			// door.

@@ -10,6 +10,8 @@ public class VolumeSave : MonoBehaviour
 
 	public float soundVol;
 
+	public float voiceVol;
+
 	public GameObject musicObjectGet;
 
 	public GameObject soundObjectGet;
