@@ -175,13 +175,6 @@ public static class Levels
         GameObject menuMusicTail = Make("MenuMusicTail", null, true, "Untagged", typeof(AudioSource), typeof(h));
         menuMusicTail.audio.clip = Clip("menu theme", 120);
         menuMusicTail.audio.Play();
-        var ifStart = Make("IfStart").AddComponent<IfStart>();
-        ifStart.firstCam = introCam;
-        ifStart.firstText = introText;
-        ifStart.player = player;
-        var updateStarted = Make("UpdateStarted").AddComponent<UpdateStarted>();
-        updateStarted.cam = cam;
-        updateStarted.player = player;
 
         // The eight relics, their pedestals and the stairs.
         GameObject[] steps = new GameObject[3];
@@ -267,6 +260,13 @@ public static class Levels
         var paper = At(Make("Paper", null, true, "Untagged", typeof(Renderer), typeof(EnableriftRead)), 5, 1, 5).AddComponent<Read>();
         paper.paperPos = At(Make("PaperPos", cam.transform), 0, 1.6f, 0.5f);
         paper.originalPos = At(Make("PaperRest"), 5, 1, 5).transform;
+        var portal = At(Make("Portal", null, true, "Untagged", typeof(Collider)), 0, 1, 85).AddComponent<Narrative>();
+        portal.text = "(a strange light)";
+        portal.secs = 3;
+        portal.click = Clip("click", 0.2f);
+        portal.doSnap = portal.doAnotherScript = true;
+        portal.sendMessage = "Move";
+        portal.newPlayerPos = new Vector3(0, 1, 90);
         Make("Vase", null, true, "Untagged", typeof(Collider), typeof(Renderer), typeof(Inspect), typeof(InspectNew)).GetComponent<InspectNew>().canMove = true;
         Make("SecretWriting", null, true, "Secret", typeof(Renderer)).renderer.enabled = false;
         At(Make("Cliff", null, true, "Untagged", typeof(Collider), typeof(Cut)), 0, -5, 80).GetComponent<Cut>().newPosition = new Vector3(0, 1, 0);
@@ -297,6 +297,15 @@ public static class Levels
         endOr.camera2 = Make("EndCamOR", null, false, "Untagged", typeof(Camera));
         endOr.sound = Make("EndSoundOR", null, false);
         Sound(endOr.sound, "other ending", 20, true);
+
+        // Last, so that the scripts that a returning player's start reaches have started first.
+        var ifStart = Make("IfStart").AddComponent<IfStart>();
+        ifStart.firstCam = introCam;
+        ifStart.firstText = introText;
+        ifStart.player = player;
+        var updateStarted = Make("UpdateStarted").AddComponent<UpdateStarted>();
+        updateStarted.cam = cam;
+        updateStarted.player = player;
     }
 
     /// <summary>The place behind the door: the way back out.</summary>

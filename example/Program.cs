@@ -40,7 +40,7 @@ public static class Program
             }
             catch (Exception e) when (e is ArgumentException || e is FormatException || e is IndexOutOfRangeException || e is MissingMemberException || e is NullReferenceException)
             {
-                Console.WriteLine("! " + e.Message + " (" + Help + ")" + e.StackTrace);
+                Console.WriteLine("! " + e.Message + " (" + Help + ")");
             }
         }
     }

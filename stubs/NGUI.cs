@@ -1,6 +1,6 @@
 // Stand-in for NGUI, the user-interface plug-in: a label and a texture. Nothing is drawn; a label
-// shows its text by printing it, with its object's name, in each frame in which it is active and
-// its text has changed since it last showed it.
+// shows its text by printing it, with its object's name, as each frame is shown, when it is active
+// and its text has changed since it last showed it.
 using System;
 using UnityEngine;
 
@@ -10,7 +10,7 @@ public class UILabel : MonoBehaviour
 
     public string text = "";
 
-    public virtual void Update()
+    public virtual void OnGUI()
     {
         if (text == shown) return;
         shown = text;

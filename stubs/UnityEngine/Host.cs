@@ -1,7 +1,7 @@
 // Not Unity's API: the host's part of the Unity engine stand-in. It does what the engine's player
 // loop does: registers a builder for each level (scenes are not written), steps frames (Start,
-// Update, invokes, coroutines, end-of-frame destroys and level loads), hands in input and
-// triggers, and resets everything between tests.
+// Update, invokes, coroutines, end-of-frame destroys, OnGUI as the frame is shown, level loads),
+// hands in input and triggers, and resets everything between tests.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -158,6 +158,9 @@ namespace UnityEngine
                     else if (o is Component c && !c.IsDestroyed) DestroyNow(c);
                 }
             }
+            foreach (MonoBehaviour b in Live())
+                if (b.enabled && !b.IsDestroyed && Method(b.GetType(), "OnGUI", false) is MethodInfo onGui)
+                    Call(b, onGui, new object[0]);
             if (pendingLevel is int level)
             {
                 pendingLevel = null;
