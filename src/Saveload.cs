@@ -47,7 +47,7 @@ public class Saveload : MonoBehaviour
 	}
 
 	// The save file, one "name=value" line for each field above.
-	public virtual string SavePath () {
+	string SavePath () {
 		return Path.Combine(Application.persistentDataPath, "savegame.txt");
 	}
 

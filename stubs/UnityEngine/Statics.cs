@@ -22,7 +22,7 @@ namespace UnityEngine
     }
 
     /// <summary>
-    /// Keys and buttons by name (case and spaces ignored; mouse button n is "mouse n"), held as
+    /// Keys, buttons and axes by name (case, spaces and "_" ignored; mouse button n is "mouse n"), held as
     /// Host sets them; down and up compare this frame with the last.
     /// </summary>
     public static class Input
@@ -33,7 +33,7 @@ namespace UnityEngine
 
         public static Vector3 mousePosition;
 
-        internal static string Key(string name) => name.Replace(" ", "").ToLowerInvariant();
+        internal static string Key(string name) => name.Replace(" ", "").Replace("_", "").ToLowerInvariant();
 
         public static bool GetKey(string name) => held.Contains(Key(name));
         public static bool GetKeyDown(string name) => held.Contains(Key(name)) && !last.Contains(Key(name));
