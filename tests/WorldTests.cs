@@ -70,6 +70,7 @@ public class WorldTests : Game
         Get<InspectNew>("Vase").canMove = false;
         Host.Press("Mouse0");
         Assert.Equal(Quaternion.identity.w, Get("Vase").transform.rotation.w);
+        NoErrors();
     }
 
     [Fact]
@@ -172,6 +173,7 @@ public class WorldTests : Game
         Host.Run(10);
         Assert.NotNull(GameObject.Find("Warning"));
         Assert.Null(GameObject.Find("UIRoot"));
+        NoErrors();
     }
 
     [Fact]
