@@ -25,7 +25,7 @@ namespace UnityEngine
 
         public static implicit operator bool(Object o) => !IsNull(o);
 
-        public override bool Equals(object o) => o is Object u ? this == u : (object)o == null && IsNull(this);
+        public override bool Equals(object o) => ReferenceEquals(this, o) || (o == null && IsNull(this));
 
         public override int GetHashCode() => base.GetHashCode();
 
