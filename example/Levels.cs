@@ -172,9 +172,7 @@ public static class Levels
         GameObject introAudio = Make("IntroAudio", null, true, "Untagged", typeof(CheckIfPlayedFirst));
         Sound(introAudio, "intro", 45, true);
         introAudio.GetComponent<CheckIfPlayedFirst>().music = music;
-        GameObject menuMusicTail = Make("MenuMusicTail", null, true, "Untagged", typeof(AudioSource), typeof(h));
-        menuMusicTail.audio.clip = Clip("menu theme", 120);
-        menuMusicTail.audio.Play();
+        Sound(Make("MenuMusicTail", null, true, "Untagged", typeof(h)), "menu theme", 120, true);
 
         // The eight relics, their pedestals and the stairs.
         GameObject[] steps = new GameObject[3];

@@ -39,11 +39,17 @@ public abstract class Game : IDisposable
         Host.Step();
     }
 
-    /// <summary>From the menu, a new game, its first frame run.</summary>
-    protected static void NewGame()
+    /// <summary>The menu, its first frame run.</summary>
+    protected static void Menu()
     {
         Host.Start(Levels.Menu);
         Host.Step();
+    }
+
+    /// <summary>From the menu, a new game, its first frame run.</summary>
+    protected static void NewGame()
+    {
+        Menu();
         Send("NewGame", "New");
         Host.Step();
     }
@@ -53,8 +59,7 @@ public abstract class Game : IDisposable
     {
         Host.Reset(data);
         Levels.Register();
-        Host.Start(Levels.Menu);
-        Host.Step();
+        Menu();
     }
 
     protected static string Subtitle => Get<UILabel>("Subtitles").text;

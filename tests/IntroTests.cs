@@ -40,8 +40,7 @@ public class IntroTests : Game
     [Fact]
     public void AReturningPlayerSkipsTheIntroAndTheStartFadeAndGetsTheMilestonesAgain()
     {
-        Host.Start(Levels.Menu);
-        Host.Step();
+        Menu();
         Get<HasStarted>("Scripts").hasStarted = true;
         Get<Gems>("Scripts").count = 6;
         Send("NewGame", "New");

@@ -17,8 +17,7 @@ public class MenuTests : Game
     [Fact]
     public void OptionsAndCreditsOpenInTurnAndOpeningOneClosesTheOther()
     {
-        Host.Start(Levels.Menu);
-        Host.Step();
+        Menu();
         Send("OpenOptions", "Open");
         Assert.True(Get("OptionsPanel").activeSelf);
         Send("DoCredits", "Open");
@@ -31,8 +30,7 @@ public class MenuTests : Game
     [Fact]
     public void TheMenuFreesTheCursorShowsTheTitleOnFire1AndQuits()
     {
-        Host.Start(Levels.Menu);
-        Host.Step();
+        Menu();
         Assert.False(Screen.lockCursor);
         Host.Press("Fire1");
         Host.Step();
@@ -48,8 +46,7 @@ public class MenuTests : Game
     [Fact]
     public void SoundSlidersSetTheVolumesAndARestartKeepsThem()
     {
-        Host.Start(Levels.Menu);
-        Host.Step();
+        Menu();
         Send("OpenOptions", "Open");
         Send("MusicSlider", "OnSliderChange", 0.4f);
         Send("SoundSlider", "OnSliderChange", 0.3f);
@@ -67,8 +64,7 @@ public class MenuTests : Game
     [Fact]
     public void TheFieldOfViewSliderReachesTheGameCameraAndARestartKeepsIt()
     {
-        Host.Start(Levels.Menu);
-        Host.Step();
+        Menu();
         Send("OpenOptions", "Open");
         Send("FOVSlider", "OnSliderChange", 75);
         Assert.Equal(75, Get("MenuCamera").camera.fieldOfView);
@@ -90,8 +86,7 @@ public class MenuTests : Game
     [Fact]
     public void BloomAndSunShaftsToggleAndAStoredOffTurnsThemOffOnChange()
     {
-        Host.Start(Levels.Menu);
-        Host.Step();
+        Menu();
         Send("Scripts", "SwitchBloom");
         Send("Scripts", "SwitchSunShafts");
         Assert.True(Get<Bloom>("MenuCamera").enabled);

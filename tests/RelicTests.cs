@@ -71,8 +71,7 @@ public class RelicTests : Game
     [Fact]
     public void ARelicTakenBeforeStaysHiddenWhenTheLevelStarts()
     {
-        Host.Start(Levels.Menu);
-        Host.Step();
+        Menu();
         Get<Gems>("Scripts").gem4 = true;
         Send("NewGame", "New");
         Host.Step();

@@ -45,8 +45,7 @@ public class SaveLoadTests : Game
     [Fact]
     public void LoadWithNoSavedGameStaysInTheMenu()
     {
-        Host.Start(Levels.Menu);
-        Host.Step();
+        Menu();
         Send("LoadButton", "Load");
         Host.Step();
         Assert.NotNull(GameObject.Find("NewGame"));

@@ -116,15 +116,8 @@ namespace UnityEngine
             Time.time += Time.deltaTime;
             if (!AudioListener.pause) audioTime += frameTime;
 
-            foreach (MonoBehaviour b in Live())
-                if (!b.started && b.enabled && !b.IsDestroyed && b.gameObject.activeInHierarchy)
-                {
-                    b.started = true;
-                    Call(b, Method(b.GetType(), "Start", false), new object[0]);
-                }
-            foreach (MonoBehaviour b in Live())
-                if (b.started && b.enabled && !b.IsDestroyed && b.gameObject.activeInHierarchy && Method(b.GetType(), "Update", false) is MethodInfo update)
-                    Call(b, update, new object[0]);
+            Broadcast("Start", b => !b.started && (b.started = true));
+            Broadcast("Update", b => b.started);
 
             foreach (Invoker i in invokes.ToList())
             {
@@ -144,7 +137,15 @@ namespace UnityEngine
             Input.last = new HashSet<string>(Input.held);
         }
 
-        static List<MonoBehaviour> Live() => objects.Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
+        /// <summary>Calls the method on each enabled script of an active object that the filter picks
+        /// (Start marks a script started as it picks it); objects switched off or destroyed on the
+        /// way are passed over.</summary>
+        static void Broadcast(string method, Func<MonoBehaviour, bool> pick)
+        {
+            foreach (MonoBehaviour b in objects.Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList())
+                if (b.enabled && !b.IsDestroyed && b.gameObject.activeInHierarchy && pick(b))
+                    Call(b, Method(b.GetType(), method, false), new object[0]);
+        }
 
         static void EndOfFrame()
         {
@@ -158,9 +159,7 @@ namespace UnityEngine
                     else if (o is Component c && !c.IsDestroyed) DestroyNow(c);
                 }
             }
-            foreach (MonoBehaviour b in Live())
-                if (b.enabled && !b.IsDestroyed && Method(b.GetType(), "OnGUI", false) is MethodInfo onGui)
-                    Call(b, onGui, new object[0]);
+            Broadcast("OnGUI", b => true);
             if (pendingLevel is int level)
             {
                 pendingLevel = null;
