@@ -34,12 +34,12 @@ public static class Levels
 
     static AudioClip Clip(string name, float seconds) => AudioClip.Create(name, (int)(seconds * 44100), 1, 44100, false);
 
-    static AudioSource Sound(GameObject g, string clip, float seconds, bool play = false, bool loop = false)
+    static AudioSource Sound(GameObject g, string clip, float seconds, bool playOnAwake = false, bool loop = false)
     {
         var source = g.AddComponent<AudioSource>();
         source.clip = Clip(clip, seconds);
+        source.playOnAwake = playOnAwake;
         source.loop = loop;
-        if (play) source.Play();
         return source;
     }
 
@@ -178,7 +178,7 @@ public static class Levels
         GameObject[] steps = new GameObject[3];
         for (int i = 0; i < 3; i++) steps[i] = At(Make("Step" + (i + 1), null, true, "Untagged", typeof(Animation)), 0, i, 60 + i);
         GameObject stairsSound = Make("StairsSound", null, false);
-        Sound(stairsSound, "stairs", 5);
+        Sound(stairsSound, "stairs", 5, true);
         Narration(stairsSound, 30);
         for (int n = 1; n <= 8; n++)
         {
@@ -274,7 +274,7 @@ public static class Levels
         var fire = At(Make("Campfire", null, true, "Untagged", typeof(Collider)), 10, 0, 10).AddComponent<LightFire>();
         fire.fire = Make("Fire", null, false, "Untagged", typeof(Renderer));
         fire.fireSound = Make("FireSound", null, false);
-        Sound(fire.fireSound, "crackle", 10, false, true);
+        Sound(fire.fireSound, "crackle", 10, true, true);
         Make("Rock", null, true, "Untagged", typeof(Collider), typeof(Renderer), typeof(DestroyOnClick));
         Make("FlyCam", null, true, "Untagged", typeof(FlyThrough));
         Make("Static", null, true, "Untagged", typeof(Renderer), typeof(RandomBlack), typeof(IfNearStatic));

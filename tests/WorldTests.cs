@@ -95,6 +95,7 @@ public class WorldTests : Game
         Assert.Equal(new Vector3(0, 1, 0), Get("Player").transform.position);
         Send("Campfire", "FireOn");
         Assert.True(Get("Fire").activeSelf);
+        Assert.True(Get("FireSound").audio.isPlaying);
         Assert.False(Get("Campfire").collider.enabled);
         Send("Player", "GetRope");
         Assert.True(Get<Inventory>("Player").gotRope);

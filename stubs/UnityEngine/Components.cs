@@ -65,13 +65,15 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>Plays while its clip's length has not passed on the audio clock, or for ever when it loops.</summary>
+    /// <summary>Plays while its clip's length has not passed on the audio clock, or for ever when it loops.
+    /// With playOnAwake it starts as its object becomes active in the running game.</summary>
     public class AudioSource : Behaviour
     {
         bool playing;
         float startedAt;
 
         public AudioClip clip;
+        public bool playOnAwake = true;
         public float volume = 1;
         public bool loop;
 

@@ -1,7 +1,7 @@
 // Not Unity's API: the host's part of the Unity engine stand-in. It does what the engine's player
 // loop does: registers a builder for each level (scenes are not written), steps frames (Start,
-// Update, invokes, coroutines, end-of-frame destroys, OnGUI as the frame is shown, level loads),
-// hands in input and triggers, and resets everything between tests.
+// Update, invokes, coroutines, end-of-frame destroys, OnGUI as the frame is shown, level loads,
+// play-on-awake sounds), hands in input and triggers, and resets everything between tests.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -165,9 +165,18 @@ namespace UnityEngine
                 pendingLevel = null;
                 foreach (GameObject g in objects.Where(g => g.transform.parent == null && !g.kept).ToList()) DestroyNow(g);
                 Console.WriteLine("-- level " + level + " loaded");
+                List<GameObject> before = objects.ToList();
                 if (levels.TryGetValue(level, out Action build)) build();
                 else Debug.LogError("Level " + level + " is not registered");
+                foreach (GameObject g in objects.Except(before).Where(g => g.transform.parent == null && g.activeInHierarchy).ToList()) Awaken(g);
             }
+        }
+
+        /// <summary>Starts the play-on-awake sources of an object that has become active, and of its active children.</summary>
+        internal static void Awaken(GameObject g)
+        {
+            foreach (AudioSource s in g.components.OfType<AudioSource>()) if (s.playOnAwake && s.enabled && !s.destroyed) s.Play();
+            foreach (Transform child in g.transform.Children) if (child.gameObject.activeSelf) Awaken(child.gameObject);
         }
 
         static void DestroyNow(GameObject g)

@@ -73,7 +73,12 @@ namespace UnityEngine
 
         public bool active { get => activeSelfValue; set => SetActive(value); }
 
-        public void SetActive(bool value) => activeSelfValue = value;
+        public void SetActive(bool value)
+        {
+            bool was = activeInHierarchy;
+            activeSelfValue = value;
+            if (!was && activeInHierarchy) Host.Awaken(this);
+        }
 
         public Component AddComponent(Type type)
         {
