@@ -246,7 +246,7 @@ public static class Levels
             local.localT = local.transform;
             local.distance = 3;
             local.localNum = n;
-            local.local = At(Label("LocalName" + n, "(location " + n + ")"), n * 20, 3, 0);
+            local.local = At(Label("LocalName" + n, "(location " + n + ")", local.transform), n * 20, 3, 0);
             local.local.AddComponent<FollowCam>().cam = cam.transform;
         }
         var randomLocal = Make("RandomLocals").AddComponent<RanomLocal>();

@@ -30,7 +30,8 @@ public class SaveLoadTests : Game
         Assert.True(Get("PlacedRelic2").activeSelf);
         Assert.False(Get("Pedestal2").collider.enabled);
         Assert.Null(Host.Find("Local1"));
-        Assert.NotNull(Host.Find("Local2"));
+        Assert.Null(Host.Find("LocalName1"));
+        Assert.True(Get("LocalName2").activeSelf);
         Assert.True(Get<NarrativeManager>("Narrative").playedTrack[3]);
         Assert.Equal(new Vector3(7, 1, 7), Get("Player").transform.position);
         Assert.Equal(1, Get<TimerCam>("Timer").minutes);

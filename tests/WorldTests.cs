@@ -12,7 +12,7 @@ public class WorldTests : Game
         Host.Step();
         Assert.True(Get<Saveload>("Scripts").local1);
         Assert.Null(Host.Find("Local1"));
-        Assert.False(Get("LocalName1").activeSelf);
+        Assert.Null(Host.Find("LocalName1"));
         Assert.True(Get<fadeCamLocal>("FPSCamera").enabled);
         Host.Run(3);
         Assert.Equal(0, Get<fadeCamLocal>("FPSCamera").alpha);
