@@ -165,10 +165,10 @@ namespace UnityEngine
                 pendingLevel = null;
                 foreach (GameObject g in objects.Where(g => g.transform.parent == null && !g.kept).ToList()) DestroyNow(g);
                 Console.WriteLine("-- level " + level + " loaded");
-                List<GameObject> before = objects.ToList();
                 if (levels.TryGetValue(level, out Action build)) build();
                 else Debug.LogError("Level " + level + " is not registered");
-                foreach (GameObject g in objects.Except(before).Where(g => g.transform.parent == null && g.activeInHierarchy).ToList()) Awaken(g);
+                // Every root not kept has just been destroyed, so the roots not kept are the level's new ones.
+                foreach (GameObject g in objects.Where(g => g.transform.parent == null && !g.kept && g.activeInHierarchy).ToList()) Awaken(g);
             }
         }
 
