@@ -138,10 +138,9 @@ public class PickUpGem : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// The whole loop finishes within one call, so the volume drops in a single frame rather than
-	/// over time.
+	/// Lowers each music volume in turn by 0.1 a second, a step a frame.
 	/// </summary>
-	public virtual void fadeOut()
+	public virtual IEnumerator fadeOut()
 	{
 	GameObject[] musicObjs;
 	
@@ -152,14 +151,15 @@ public class PickUpGem : MonoBehaviour
             // at zero.
             while (obj.audio.volume >= 0.1f) {
                 obj.audio.volume -= 0.1f * Time.deltaTime;
+                yield return null;
             }
         }
 	}
 	
 	/// <summary>
-	/// Runs in one frame too; volumes above 0.1 are left untouched.
+	/// Raises them the same way; volumes above 0.1 are left untouched.
 	/// </summary>
-	public virtual void fadeIn()
+	public virtual IEnumerator fadeIn()
 	{
 	GameObject[] musicObjs;
 	
@@ -168,6 +168,7 @@ public class PickUpGem : MonoBehaviour
         foreach (GameObject obj in musicObjs) {
             while (obj.audio.volume <= 0.1f) {
                 obj.audio.volume += 0.1f * Time.deltaTime;
+                yield return null;
             }
         }
 	}

@@ -69,6 +69,21 @@ public class RelicTests : Game
     }
 
     [Fact]
+    public void TheMusicFadesOutAndInOverTime()
+    {
+        NewGame();
+        Get("GameMusic").SetActive(true);
+        Host.Step();
+        Send("Gem1", "fadeOut");
+        Assert.True(Get("GameMusic").audio.volume > 0.9f);
+        Host.Run(9.5f);
+        Assert.InRange(Get("GameMusic").audio.volume, 0.09f, 0.1f);
+        Send("Gem1", "fadeIn");
+        Host.Run(1);
+        Assert.InRange(Get("GameMusic").audio.volume, 0.1f, 0.11f);
+    }
+
+    [Fact]
     public void ARelicTakenBeforeStaysHiddenWhenTheLevelStarts()
     {
         Menu();
