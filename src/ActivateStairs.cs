@@ -52,55 +52,53 @@ public class ActivateStairs : MonoBehaviour
     /// </summary>
     public virtual void Start()
     {
-        // yes is always true, so each test reduces to the matching whatGem flag.
-        bool yes = true;
         scripts = GameObject.Find("Scripts");
         // If several whatGem flags are set, each matching placed gem repeats the same three steps.
         // They only set state, so repeating them changes nothing.
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityScript.Lang.UnityRuntimeServices.GetProperty(scripts.GetComponent("Gems"), "gem1p"), true) && whatGem1 == yes)
+        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityScript.Lang.UnityRuntimeServices.GetProperty(scripts.GetComponent("Gems"), "gem1p"), true) && whatGem1)
         {
             relic.SetActive(true);
             // With the collider off, this object no longer receives collision or trigger messages.
             collider.enabled = false;
             text.SetActive(false);
         }
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityScript.Lang.UnityRuntimeServices.GetProperty(scripts.GetComponent("Gems"), "gem2p"), true) && whatGem2 == yes)
+        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityScript.Lang.UnityRuntimeServices.GetProperty(scripts.GetComponent("Gems"), "gem2p"), true) && whatGem2)
         {
             relic.SetActive(true);
             collider.enabled = false;
             text.SetActive(false);
         }
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityScript.Lang.UnityRuntimeServices.GetProperty(scripts.GetComponent("Gems"), "gem3p"), true) && whatGem3 == yes)
+        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityScript.Lang.UnityRuntimeServices.GetProperty(scripts.GetComponent("Gems"), "gem3p"), true) && whatGem3)
         {
             relic.SetActive(true);
             collider.enabled = false;
             text.SetActive(false);
         }
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityScript.Lang.UnityRuntimeServices.GetProperty(scripts.GetComponent("Gems"), "gem4p"), true) && whatGem4 == yes)
+        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityScript.Lang.UnityRuntimeServices.GetProperty(scripts.GetComponent("Gems"), "gem4p"), true) && whatGem4)
         {
             relic.SetActive(true);
             collider.enabled = false;
             text.SetActive(false);
         }
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityScript.Lang.UnityRuntimeServices.GetProperty(scripts.GetComponent("Gems"), "gem5p"), true) && whatGem5 == yes)
+        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityScript.Lang.UnityRuntimeServices.GetProperty(scripts.GetComponent("Gems"), "gem5p"), true) && whatGem5)
         {
             relic.SetActive(true);
             collider.enabled = false;
             text.SetActive(false);
         }
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityScript.Lang.UnityRuntimeServices.GetProperty(scripts.GetComponent("Gems"), "gem6p"), true) && whatGem6 == yes)
+        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityScript.Lang.UnityRuntimeServices.GetProperty(scripts.GetComponent("Gems"), "gem6p"), true) && whatGem6)
         {
             relic.SetActive(true);
             collider.enabled = false;
             text.SetActive(false);
         }
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityScript.Lang.UnityRuntimeServices.GetProperty(scripts.GetComponent("Gems"), "gem7p"), true) && whatGem7 == yes)
+        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityScript.Lang.UnityRuntimeServices.GetProperty(scripts.GetComponent("Gems"), "gem7p"), true) && whatGem7)
         {
             relic.SetActive(true);
             collider.enabled = false;
             text.SetActive(false);
         }
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityScript.Lang.UnityRuntimeServices.GetProperty(scripts.GetComponent("Gems"), "gem8p"), true) && whatGem8 == yes)
+        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityScript.Lang.UnityRuntimeServices.GetProperty(scripts.GetComponent("Gems"), "gem8p"), true) && whatGem8)
         {
             relic.SetActive(true);
             collider.enabled = false;

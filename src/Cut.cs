@@ -13,7 +13,7 @@ public class Cut : MonoBehaviour
     /// </summary>
     public virtual void OnTriggerEnter(Collider col)
     {
-        if (((UnityEngine.Object)col.gameObject).name == "Player") col.transform.position = newPosition;
+        if (col.gameObject.name == "Player") col.transform.position = newPosition;
     }
 
     public virtual void Main()

@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using Boo.Lang.Runtime;
 using UnityScript.Lang;
 using UnityEngine;
@@ -36,7 +35,7 @@ public class FPS : MonoBehaviour
             return;
         }
 
-        RuntimeServices.SetProperty(gameObject.GetComponent("UILabel"), "text", new StringBuilder().Append((accum / frames).ToString("f2")).ToString());
+        RuntimeServices.SetProperty(gameObject.GetComponent("UILabel"), "text", (accum / frames).ToString("f2"));
 
         timeleft = updateInterval;
         accum = 0;

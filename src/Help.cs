@@ -20,9 +20,8 @@ public class Help : MonoBehaviour
         Vector3 positionX = transform.position;
         positionX.x = mousePos.x;
         transform.position = positionX;
-        float num = mousePos.y + 50;
         Vector3 position = transform.position;
-        position.y = num;
+        position.y = mousePos.y + 50;
         transform.position = position;
     }
 }

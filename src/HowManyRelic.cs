@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using Boo.Lang.Runtime;
 using UnityScript.Lang;
 using UnityEngine;
@@ -17,6 +16,6 @@ public class HowManyRelic : MonoBehaviour
     public virtual void Update()
     {
         // The total of 8 is fixed text and does not follow the Gems fields.
-        RuntimeServices.SetProperty(gameObject.GetComponent("UILabel"), "text", new StringBuilder("Relics: ").Append(UnityRuntimeServices.GetProperty(scripts.GetComponent("Gems"), "count").ToString()).Append(" of 8 obtained.").ToString());
+        RuntimeServices.SetProperty(gameObject.GetComponent("UILabel"), "text", "Relics: " + UnityRuntimeServices.GetProperty(scripts.GetComponent("Gems"), "count") + " of 8 obtained.");
     }
 }

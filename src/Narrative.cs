@@ -46,9 +46,8 @@ public class Narrative : MonoBehaviour
   /// </summary>
   public virtual IEnumerator DoText() {
 		
-		UILabel itemTextn = (UILabel)itemText.GetComponent(typeof(UILabel));
+		UILabel itemTextn = itemText.GetComponent<UILabel>();
 		thisPlayerCam.audio.PlayOneShot(click, 1);
-		itemTextn = (UILabel)itemText.GetComponent(typeof(UILabel));
 	    itemTextn.text = text;
 		// do we snap?
 		if(doSnap == true)

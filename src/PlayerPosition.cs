@@ -34,9 +34,9 @@ public class PlayerPosition : MonoBehaviour
 	public virtual void UpdatePositionFromLoad() {
 	
 	
-			x = (float) GetComponent<Saveload>().ppx; //get from file
-			y = (float) GetComponent<Saveload>().ppy; //get from file
-			z = (float) GetComponent<Saveload>().ppz; //get from file	
+			x = GetComponent<Saveload>().ppx; //get from file
+			y = GetComponent<Saveload>().ppy; //get from file
+			z = GetComponent<Saveload>().ppz; //get from file	
 			
 		playerPositionOutside = new Vector3(x, y, z);
 	}
