@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityScript.Lang;
 using System.Collections;
 
 [System.Serializable]
@@ -16,7 +15,7 @@ public class TriggerEnd : MonoBehaviour
     public GameObject me;
     public GameObject vortex;
     public GameObject vortextarget;
-    private object audioSources;
+    private AudioSource[] audioSources;
 
     public virtual void Start()
     {
@@ -40,12 +39,9 @@ public class TriggerEnd : MonoBehaviour
             // This is activated before the stop loop. If it was inactive at Start, its sources are
             // not in the list and keep playing.
             sound.SetActive(true);
-            var enumerator = UnityRuntimeServices.GetEnumerator(audioSources);
-            while (enumerator.MoveNext())
+            foreach (AudioSource audioS in audioSources)
             {
-                var audioS = (AudioSource)enumerator.Current;
                 audioS.Stop();
-                UnityRuntimeServices.Update(enumerator, audioS);
             }
 
             // Unity runs this as a coroutine. The whole sequence takes 5 + 20 + 4 + 10 = 39

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityScript.Lang;
 using System.Collections;
 
 [System.Serializable]
@@ -9,7 +8,7 @@ public class TriggerEndOR : MonoBehaviour
     public GameObject camera2;
     public GameObject staticCam;
     public GameObject sound;
-    private object audioSources;
+    private AudioSource[] audioSources;
 
     public virtual void Start()
     {
@@ -27,12 +26,9 @@ public class TriggerEndOR : MonoBehaviour
         if (col.gameObject.name == "Player")
         {
             sound.SetActive(true);
-            var enumerator = UnityRuntimeServices.GetEnumerator(audioSources);
-            while (enumerator.MoveNext())
+            foreach (AudioSource audioS in audioSources)
             {
-                var audioS = (AudioSource)enumerator.Current;
                 audioS.Stop();
-                UnityRuntimeServices.Update(enumerator, audioS);
             }
 
             player.SetActive(false);

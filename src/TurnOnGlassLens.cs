@@ -15,16 +15,11 @@ public class TurnOnGlassLens : MonoBehaviour
         {
             ((Behaviour)GetComponent("ScreenOverlay")).enabled = !((Behaviour)GetComponent("ScreenOverlay")).enabled;
             GetComponent<Animation>().Play("Snap");
-            GameObject[] s = null;
-            s = GameObject.FindGameObjectsWithTag("Secret");
+            GameObject[] secrets = GameObject.FindGameObjectsWithTag("Secret");
             on = !on;
+            foreach (GameObject secret in secrets)
             {
-                int i = 0, count = s.Length;
-                for (; i < count; ++i)
-                {
-                    var u = s[i];
-                    u.GetComponent<Renderer>().enabled = !u.GetComponent<Renderer>().enabled;
-                }
+                secret.GetComponent<Renderer>().enabled = !secret.GetComponent<Renderer>().enabled;
             }
         }
     }

@@ -21,42 +21,22 @@ public class VolumeSave : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		GameObject[] gameObjectArray;
-		GameObject[] gameObjectArray1;
 		// musicVol is assigned before the messages go out, and SendMessage runs the receivers
 		// immediately.
 		if (PlayerPrefs.HasKey("MusicVolume"))
 		{
 			musicVol = PlayerPrefs.GetFloat("MusicVolume");
-			gameObjectArray = new GameObject[] {};
-			gameObjectArray = GameObject.FindGameObjectsWithTag("Music");
-			GameObject[] gameObjectArray2 = gameObjectArray;
-			int num = 0;
-			int length = gameObjectArray2.Length;
-			checked
+			foreach (GameObject music in GameObject.FindGameObjectsWithTag("Music"))
 			{
-				while (num < length)
-				{
-					gameObjectArray2[num].SendMessage("ChangeSound");
-					num++;
-				}
+				music.SendMessage("ChangeSound");
 			}
 		}
 		if (PlayerPrefs.HasKey("SoundVolume"))
 		{
 			soundVol = PlayerPrefs.GetFloat("SoundVolume");
-			gameObjectArray1 = new GameObject[] {};
-			gameObjectArray1 = GameObject.FindGameObjectsWithTag("SFX");
-			GameObject[] gameObjectArray3 = gameObjectArray1;
-			int num1 = 0;
-			int length1 = gameObjectArray3.Length;
-			checked
+			foreach (GameObject sfx in GameObject.FindGameObjectsWithTag("SFX"))
 			{
-				while (num1 < length1)
-				{
-					gameObjectArray3[num1].SendMessage("ChangeSound");
-					num1++;
-				}
+				sfx.SendMessage("ChangeSound");
 			}
 		}
 	}
@@ -77,17 +57,10 @@ public class VolumeSave : MonoBehaviour
 	{
 		// soundObjectGet must be assigned and must carry an UpdateSound component.
 		soundVol = RuntimeServices.UnboxSingle(UnityRuntimeServices.GetProperty(soundObjectGet.GetComponent("UpdateSound"), "volume"));
-		GameObject[] gameObjectArray = null;
-		gameObjectArray = GameObject.FindGameObjectsWithTag("SFX");
-		GameObject[] gameObjectArray1 = gameObjectArray;
-		checked
+		// With no SFX-tagged objects, nothing is notified.
+		foreach (GameObject sfx in GameObject.FindGameObjectsWithTag("SFX"))
 		{
-			// With no SFX-tagged objects, nothing is notified.
-			for (int num = 0; num < gameObjectArray1.Length; num++)
-			{
-				GameObject gameObject = gameObjectArray1[num];
-				gameObject.SendMessage("ChangeSound");
-			}
+			sfx.SendMessage("ChangeSound");
 		}
 	}
 

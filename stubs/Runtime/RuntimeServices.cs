@@ -72,15 +72,6 @@ namespace UnityScript.Lang
 
     public static class UnityRuntimeServices
     {
-        class ListEnumerator : IEnumerator
-        {
-            public IList list;
-            public int index = -1;
-            public object Current => list[index];
-            public bool MoveNext() => ++index < list.Count;
-            public void Reset() => index = -1;
-        }
-
         public static object GetProperty(object target, string name) => RuntimeServices.Get(target, name);
 
         /// <summary>Calls the method by name; an IEnumerator result runs as a coroutine of the target.</summary>
@@ -91,14 +82,6 @@ namespace UnityScript.Lang
             object result = m.Invoke(target, args);
             if (result is IEnumerator routine && target is MonoBehaviour b) return b.StartCoroutine(routine);
             return result;
-        }
-
-        public static IEnumerator GetEnumerator(object obj) => obj is IList list ? new ListEnumerator { list = list } : ((IEnumerable)obj).GetEnumerator();
-
-        /// <summary>Writes the loop variable back into the list being walked.</summary>
-        public static void Update(IEnumerator enumerator, object newValue)
-        {
-            if (enumerator is ListEnumerator e) e.list[e.index] = newValue;
         }
     }
 }
