@@ -44,13 +44,12 @@ public class Inspect : MonoBehaviour
         // Needs an InspectNew component on the same object exposing canMove.
         if(Input.GetMouseButton(0) && RuntimeServices.ToBool(UnityRuntimeServices.GetProperty(inspectNew, "canMove")))
         {
-            float num = Input.GetAxis("Mouse X") * sensitivityX;
-            float num2 = Input.GetAxis("Mouse Y") * sensitivityY;
+            float mouseX = Input.GetAxis("Mouse X") * sensitivityX;
+            float mouseY = Input.GetAxis("Mouse Y") * sensitivityY;
 			
-            // The constant converts degrees to radians, so 15 degrees of mouse input becomes about
-            // 0.26 radians.
-            transform.RotateAroundLocal(referenceCamera.up, -0.0174532923847437f * num);
-            transform.RotateAroundLocal(referenceCamera.right, 0.0174532923847437f * num2);
+            // 15 degrees of mouse input becomes about 0.26 radians.
+            transform.RotateAroundLocal(referenceCamera.up, -Mathf.Deg2Rad * mouseX);
+            transform.RotateAroundLocal(referenceCamera.right, Mathf.Deg2Rad * mouseY);
             // Controls are disabled every frame while dragging and restored only on button
             // release.
             RuntimeServices.SetProperty(stopMove.GetComponent("vp_FPController"), "enabled", false);

@@ -38,9 +38,9 @@ public class PauseMenu : MonoBehaviour
 			
 			ngui = GameObject.Find ("UIRoot");
 			subtitles = GameObject.Find ("UIRootSubtitles");
-			GameObject black = GameObject.Find ("Narrative");
+			GameObject narrative = GameObject.Find ("Narrative");
 			
-			Destroy (black);
+			Destroy (narrative);
 			Destroy (ngui);
 			Destroy (subtitles);
 			AudioListener.pause = false;
