@@ -24,7 +24,7 @@ public class DissapearOnDistance : MonoBehaviour
     {
         cam = GameObject.Find("FPSCamera");
 			
-        // localNum picks which SaveloadlocalN flag to check; any value outside 1 to 9 matches no
+        // localNum picks which Saveload localN flag to check; any value outside 1 to 9 matches no
         // branch and the object is never removed here.
         if(localNum == 1)
             if(RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(GameObject.Find("Scripts").GetComponent("Saveload"), "local1"), true))
